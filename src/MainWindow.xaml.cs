@@ -453,7 +453,7 @@ namespace KWTypeing
             this.IsStart = false;
             CreateWordBlock(_startMessage);
 
-            _sw.Stop();
+            _sw.Reset();
             tm.Stop();
 
             wordlist = wList.GetWordList(_langName);
