@@ -308,7 +308,7 @@ namespace KWTypeing
                 {
                     // The header text is the language key, so it must match a case in
                     // DataFile.GetDataList.
-                    this._langName = ((MenuItem)sender).Header.ToString()!;
+                    this._langName = ((MenuItem)sender).Header.ToString();
                     InitLang();
                 }
             }
